@@ -1,0 +1,5 @@
+public enum ThrowType
+{
+    Line,
+    Curve
+}
