@@ -17,7 +17,7 @@ public class ThrowObject : MonoBehaviour
     {
         // Each call starts its own coroutine, so repeated calls spawn one projectile each;
         // deactivating this object stops any that are still waiting.
-        base.StartCoroutine(ThrowSomething());
+        StartCoroutine(ThrowSomething());
     }
 
     private IEnumerator ThrowSomething()
@@ -46,7 +46,7 @@ public class ThrowObject : MonoBehaviour
 
     public void MainPlayerThrow(Transform mainplayer)
     {
-        base.StartCoroutine(ThrowGenage(mainplayer));
+        StartCoroutine(ThrowGenage(mainplayer));
     }
 
     private IEnumerator ThrowGenage(Transform mainplayer)
